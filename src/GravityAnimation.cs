@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class GravityAnimation : MonoBehaviour
+{
+	private void Start()
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class InternetStatus
+{
+    /// <summary>
+    /// True for carrier data or local network reachability; only NotReachable gives false.
+    /// </summary>
+    public static bool CheckInternetConnection()
+    {
+        var IsInternetAvailable =
+            Application.internetReachability != NetworkReachability.NotReachable;
+        return IsInternetAvailable;
+    }
+}
