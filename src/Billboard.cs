@@ -3,7 +3,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// Holds an id and a sprite renderer; both lifecycle methods are empty.
+/// Holds an id and a sprite renderer; Start hands the billboard to GamePlayController, which picks its sprite.
 /// </summary>
 public class Billboard : MonoBehaviour
 {
@@ -17,5 +17,11 @@ public class Billboard : MonoBehaviour
 
     private void Start()
     {
+        GamePlayController.instance.GetBillBoard(this);
+    }
+
+    public void BillBoardSpriteIndex(int index)
+    {
+        spriteRenderer.sprite = GamePlayController.instance._listSprite[index];
     }
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 public class ButtonTapToPlay : MonoBehaviour
 {
@@ -12,9 +13,17 @@ public class ButtonTapToPlay : MonoBehaviour
 
 	private void Awake()
 	{
+		instance = this;
+		GetComponent<Button>().onClick.AddListener(TapToPlay);
 	}
 
+	/// <summary>
+	/// Starts a round: hides the top content, sets up the map and runs the countdown.
+	/// </summary>
 	private void TapToPlay()
 	{
+		ContentTop.SetActive(false);
+		GamePlayController.instance.StartConfigMap();
+		GamePlayController.instance.StartCoroutine(GamePlayController.instance.CountDown());
 	}
 }

@@ -52,9 +52,9 @@ public class CashEffect : MonoBehaviour
             {
                 // amount is truncated to int, so 2.9 credits 2 coins, once per tweened object.
                 GameData.AddCoin((int)amount);
-                if (totalCash.coinText.text != Utils.BigNumberFormat(GameData.Coin()))
+                if (totalCash.textCash.text != Utils.BigNumberFormat(GameData.Coin()))
                 {
-                    totalCash.coinText.text = Utils.BigNumberFormat(GameData.Coin());
+                    totalCash.textCash.text = Utils.BigNumberFormat(GameData.Coin());
                 }
 
                 // Destroys the coin clone at the same index; the bounds check skips this when that
@@ -65,7 +65,7 @@ public class CashEffect : MonoBehaviour
                     Destroy(Canvas_GamePlay._instance.ListCoinClone[i1]);
                 }
 
-                totalCash.CoinChanged();
+                totalCash.CalculatorCash();
             });
         }
     }

@@ -4,7 +4,7 @@ using UnityEngine;
 
 
     /// <summary>
-    /// Holds the environment objects set in the inspector; both methods are empty.
+    /// Holds the environment objects set in the inspector; GetCurrentEnviroment shows one of them.
     /// </summary>
     public class EviromentController : MonoBehaviour
     {
@@ -13,6 +13,10 @@ using UnityEngine;
 
         public void GetCurrentEnviroment(int index)
         {
+            for (int i = 0; i < ListEnvironment.Count; i++)
+            {
+                ListEnvironment[i].SetActive(i == index);
+            }
         }
 
         public void DeActiveCurrentEnviroment(int curentIndex, int newIndex)

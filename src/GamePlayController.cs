@@ -87,13 +87,13 @@ public class GamePlayController : MonoBehaviour
 			if (objPlayer[idPlayer] != null)
 			{
 				Player =
-					Instantiate(objPlayer[0], PlayerPosInMap3X3.position, Quaternion.identity);
+					Instantiate(objPlayer[idPlayer], PlayerPosInMap3X3.position, Quaternion.identity);
 
 				break;
 			}
 		}
 
-		Player.AddComponent<ControllerPlayer>();
+		Player.AddComponent<PlayerController>();
 	}
 
 	private void SetPlayerPos()
@@ -130,13 +130,13 @@ public class GamePlayController : MonoBehaviour
 		Debug.Log("SHOW LEVEL COMPLETE");
 		// Level 1 pays 2 coins; every other level pays 1. Coins are stored before the panel
 		// appears.
-		if (PlayerPrefs.GetInt(Config.Level) == 1)
+		if (PlayerPrefs.GetInt(PlayerPrefsManager.Level) == 1)
 		{
-			PlayerPrefs.SetInt(Config.Coin, PlayerPrefs.GetInt(Config.Coin) + 2);
+			PlayerPrefs.SetInt(PlayerPrefsManager.Coin, PlayerPrefs.GetInt(PlayerPrefsManager.Coin) + 2);
 		}
 		else
 		{
-			PlayerPrefs.SetInt(Config.Coin, PlayerPrefs.GetInt(Config.Coin) + 1);
+			PlayerPrefs.SetInt(PlayerPrefsManager.Coin, PlayerPrefs.GetInt(PlayerPrefsManager.Coin) + 1);
 		}
 
 		yield return new WaitForSeconds(0.15f);
@@ -224,7 +224,7 @@ public class GamePlayController : MonoBehaviour
 			{
 				DOVirtual.DelayedCall(3f, () =>
 				{
-					AppLoadType.instance.LoadGamePlayScene();
+					SceneController.instance.LoadGamePlayScene();
 				});
 			}
 			else

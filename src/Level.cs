@@ -30,6 +30,7 @@ public class Level : MonoBehaviour
 
     private void Awake()
     {
+        instance = this;
     }
 
     private void Start()

@@ -10,4 +10,14 @@ public class LevelData
     public bool isLastLevel;
     public float[] typeMapPercent;
     public int amountEnemy;
+    public Transform[] characters;
+
+    /// <summary>
+    /// The tiles that make up one platform.
+    /// </summary>
+    [System.Serializable]
+    public class Platform
+    {
+        public TileMap[] tileMaps;
+    }
 }

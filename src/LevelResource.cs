@@ -8,4 +8,12 @@ using UnityEngine;
 public class LevelResource : ScriptableObject
 {
     public List<EnemyInfor> ListEnemy;
+    public List<LevelInfo> levelInfos;
+    public int[] CharacterPlayerModelsIndex;
+    public int[] CharacterEnemyModelsIndex;
+    /// <summary>
+    /// Player and enemy models of the cave-B levels.
+    /// </summary>
+    public GameObject[] characterPlayerModelsB;
+    public GameObject[] characterEnemyModelsB;
 }

@@ -336,7 +336,7 @@ public partial class ShopController : MonoBehaviour
             // The fixed price of 3000 is recorded on the tab and taken from the wallet before
             // ButtonCashVideo runs.
             currentTab.unlockCashRandomValue = 3000;
-            WalletHandler.Balance -= 3000;
+            GameData.AddCoin(-3000);
             
             ButtonCashVideo();
         }
@@ -363,7 +363,7 @@ public partial class ShopController : MonoBehaviour
     public void ButtonCashVideo()
     {
         // The cash effect starts only while the balance is at least 3000.
-        if (WalletHandler.Balance >= 3000)
+        if (GameData.Coin() >= 3000)
         {
             StartCoroutine(IE_ShowCash());
         }
@@ -372,7 +372,7 @@ public partial class ShopController : MonoBehaviour
 
     void DoRewardCash()
     {
-        totalCash.UpdateUiCash();
+        totalCash.CalculatorCash();
     }
 
 }

@@ -66,7 +66,8 @@ public class ShopItem : MonoBehaviour
 
     public void SetUnlocked()
     {
-        
+        isUnlocked = true;
+        Avt.sprite = UnlockAvt;
     }
 
     void OnClickEvent()
@@ -94,8 +95,17 @@ public class ShopItem : MonoBehaviour
         
     }
 
+    /// <summary>
+    /// Counts one press and one video; the item unlocks once it has amountVideo videos.
+    /// </summary>
     public void WatchVideo()
     {
-        
+        countPress++;
+        videoCheck++;
+        textAmount.text = videoCheck + "/" + amountVideo;
+        if (videoCheck >= amountVideo)
+        {
+            SetUnlocked();
+        }
     }
 }

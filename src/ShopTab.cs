@@ -33,6 +33,10 @@ public class ShopTab : MonoBehaviour
     /// </summary>
     public int countItemsUnlocked;
     public int AmountItems;
+    /// <summary>
+    /// A random tab draws from ListCashUnLockRandom and shakes the video button when opened.
+    /// </summary>
+    public bool isRandomTab;
 
     private void Awake()
     {

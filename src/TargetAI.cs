@@ -1,10 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// Serializable, so it can be shown and saved inline in inspector fields.
+/// Marker component on a target tile's type object; found with GetComponent.
 /// </summary>
-[System.Serializable]
-public class TargetAI
+public class TargetAI : MonoBehaviour
 {
     public Vector3 target;
     public bool isRightTarget;

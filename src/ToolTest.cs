@@ -34,7 +34,7 @@ public class ToolTest : MonoBehaviour
         // Walks shopController's list, not the serialized ListShopItem field on this panel.
         for (int i = 0; i < shopController.ListShopItem.Count; i++)
         {
-            shopController.ListShopItem[i].UnlockShopItem();
+            shopController.ListShopItem[i].SetUnlocked();
         }
     }
 
@@ -42,8 +42,8 @@ public class ToolTest : MonoBehaviour
     {
         // int.Parse throws on empty or non-numeric text, so levelNow stays unchanged and no scene
         // loads.
-        GameManager.instance.levelNow = int.Parse(inputLevel.text);
-        SceneController.instance.LoadScene(GameManager.instance.levelNow);
+        GameManager.Instance.levelNow = int.Parse(inputLevel.text);
+        SceneController.instance.LoadScene(GameManager.Instance.levelNow);
     }
 
     public void RemoveAds()
@@ -73,7 +73,7 @@ public class ToolTest : MonoBehaviour
 
     public void GetEnviroment(int newEnviroment)
     {
-        enviromentController.ConfigEnvironmentNow(newEnviroment);
+        enviromentController.GetCurrentEnviroment(newEnviroment);
     }
 
     public void ConfigEnemy()

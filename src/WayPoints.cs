@@ -5,10 +5,11 @@ public class WayPoints : MonoBehaviour
 {
 	private void Awake()
 	{
+		GamePlayController.instance.GetWayPoints(ListWayPoints);
 	}
 
 	/// <summary>
-	/// Filled in the Inspector; private, so other scripts cannot read the list directly.
+	/// Filled in the Inspector; private, so Awake hands it to GamePlayController.
 	/// </summary>
 	[SerializeField]
 	private List<Transform> ListWayPoints;
