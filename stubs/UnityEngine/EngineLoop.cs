@@ -67,7 +67,11 @@ namespace UnityEngine
         /// <summary>Drops every object, coroutine and tween and sets time back to zero.</summary>
         public static void Reset()
         {
-            foreach (var go in objects.ToArray()) go.destroyed = true;
+            foreach (var go in objects.ToArray())
+            {
+                go.destroyed = true;
+                foreach (var component in go.components) component.destroyed = true;
+            }
             objects.Clear();
             coroutines.Clear();
             toDestroy.Clear();
