@@ -21,7 +21,7 @@ public abstract class EngineTest : IDisposable
         PlayerPrefs.DeleteAll();
     }
 
-    public void Dispose() => File.Delete(prefsPath);
+    public virtual void Dispose() => File.Delete(prefsPath);
 
     protected static void Set(object target, string field, object value) => GamePlayScene.Set(target, field, value);
 
