@@ -4,8 +4,6 @@ using UnityEngine;
 
 public class MMScaleShake : MonoBehaviour
 {
-    public float ShakeScale = 1.2f;
-    public float ShakeDuration = 0.1f;
-
-    public void Shake() => transform.DOScale(transform.localScale * ShakeScale, ShakeDuration).SetLoops(2, LoopType.Yoyo);
+    /// <summary>Grows the scale by a fifth and back, over 0.2 s.</summary>
+    public void Shake() => transform.DOScale(transform.localScale * 1.2f, 0.1f).SetLoops(2, LoopType.Yoyo);
 }

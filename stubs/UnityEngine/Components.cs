@@ -7,8 +7,7 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         private bool kinematic;
-        public bool useGravity = true;
-        public Vector3 velocity;
+        private Vector3 velocity;
 
         public bool isKinematic
         {
@@ -23,7 +22,7 @@ namespace UnityEngine
         /// <summary>One fixed step: a body that is not kinematic falls under gravity.</summary>
         internal void Step(float dt)
         {
-            if (kinematic || !useGravity) return;
+            if (kinematic) return;
             velocity += new Vector3(0, -9.81f, 0) * dt;
             transform.position += velocity * dt;
         }
@@ -32,7 +31,6 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool isTrigger;
-        public bool enabled = true;
     }
 
     public class BoxCollider : Collider { }
