@@ -70,6 +70,8 @@ public class TileMap : MonoBehaviour
         gameObject.tag = originTag;
         Type.GetComponent<SpriteRenderer>().color = Color.white;
         roundEnemy = 0;
+        if (tr != null)
+            Destroy(tr.gameObject);
         tr = null;
     }
 

@@ -19,11 +19,10 @@ namespace GoogleMobileAds.Api
 
     public class InterstitialAd
     {
-        public event Action OnAdFullScreenContentClosed;
-
         public static void Load(string adUnitId, AdRequest request, Action<InterstitialAd, LoadAdError> adLoadCallback) =>
             adLoadCallback(new InterstitialAd(), null);
 
-        public void Show() => OnAdFullScreenContentClosed?.Invoke();
+        /// <summary>Shows the ad, which the player closes at once.</summary>
+        public void Show() { }
     }
 }
