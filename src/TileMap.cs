@@ -85,7 +85,7 @@ public class TileMap : MonoBehaviour
 
     /// <summary>
     /// Keeps the tile's round-enemy count; above 0 the tile gets one TargetAI marker under Type,
-    /// 0 clears the count and the marker.
+    /// 0 clears the count and tr.
     /// </summary>
     public void SetRoundEnemy(int amount)
     {

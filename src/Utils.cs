@@ -13,7 +13,7 @@ namespace Data
         public static string BigNumberFormat(double number)
         {
             var index = 0;
-            while (System.Math.Abs(number) >= 1000 && index < Suffixes.Length - 1)
+            while (number >= 1000 && index < Suffixes.Length - 1)
             {
                 number /= 1000;
                 index++;
