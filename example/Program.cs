@@ -28,9 +28,7 @@ public static class Program
         int clipsHeard = 0;
         for (float t = 0; t < 6.5f; t += 0.05f)
         {
-            // The loading scene stores the current level before it opens the gameplay scene.
-        ManagerData.Level = ManagerData.Level;
-        EngineLoop.Run(0.05f);
+            EngineLoop.Run(0.05f);
             if (scene.CountDownNumber.sprite != shown)
             {
                 shown = scene.CountDownNumber.sprite;
