@@ -1,5 +1,5 @@
 // Stand-in for the Firebase SDK's DependencyStatus, the result of its dependency check.
 namespace Firebase
 {
-    public enum DependencyStatus { Available, UnavailableOther }
+    public enum DependencyStatus { Available }
 }

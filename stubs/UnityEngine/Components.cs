@@ -45,12 +45,9 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
-
         /// <summary>Stand-in only: every clip played, in order.</summary>
         public readonly List<AudioClip> played = new List<AudioClip>();
 
-        public void Play() => played.Add(clip);
         public void PlayOneShot(AudioClip oneShot) => played.Add(oneShot);
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Random: Range(int, int) excludes its maximum, Range(float, float) and value include both ends.
+// Stand-in for UnityEngine.Random: Range(int, int) excludes its maximum, value includes both ends.
 namespace UnityEngine
 {
     public static class Random
@@ -10,7 +10,5 @@ namespace UnityEngine
 
         public static int Range(int minInclusive, int maxExclusive) =>
             maxExclusive <= minInclusive ? minInclusive : generator.Next(minInclusive, maxExclusive);
-
-        public static float Range(float minInclusive, float maxInclusive) => minInclusive + value * (maxInclusive - minInclusive);
     }
 }
