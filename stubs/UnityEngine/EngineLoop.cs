@@ -8,9 +8,8 @@ namespace UnityEngine
 {
     public static class Time
     {
-        public static float deltaTime { get; internal set; }
         public static float time { get; internal set; }
-        public static float fixedDeltaTime { get; set; } = 0.02f;
+        public static float fixedDeltaTime { get; } = 0.02f;
         public static int frameCount { get; internal set; }
     }
 
@@ -41,7 +40,7 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// The host's side of the engine: runs frames (fixed steps, Start, Update, coroutines, tweens,
+    /// The host's side of the engine: runs frames (Start, fixed steps, Update, coroutines, tweens,
     /// then end-of-frame destroys) for a span of time.
     /// </summary>
     public static class EngineLoop
@@ -76,7 +75,7 @@ namespace UnityEngine
             coroutines.Clear();
             toDestroy.Clear();
             now = fixedAccumulator = 0;
-            Time.time = Time.deltaTime = 0;
+            Time.time = 0;
             Time.frameCount = 0;
             TweenReset?.Invoke();
         }
@@ -96,22 +95,20 @@ namespace UnityEngine
         {
             now += frameTime;
             Time.frameCount++;
-            fixedAccumulator += frameTime;
-            while (fixedAccumulator >= Time.fixedDeltaTime - 1e-9)
-            {
-                fixedAccumulator -= Time.fixedDeltaTime;
-                Time.deltaTime = Time.fixedDeltaTime;
-                foreach (var mb in Behaviours()) if (mb.Running) mb.Send("FixedUpdate", null);
-                foreach (var body in Live<Rigidbody>()) body.Step(Time.fixedDeltaTime);
-                Resume(c => c.waitingOn is WaitForFixedUpdate);
-            }
             Time.time = (float)now;
-            Time.deltaTime = frameTime;
             foreach (var mb in Behaviours())
             {
                 if (!mb.Running || mb.started) continue;
                 mb.started = true;
                 mb.Send("Start", null);
+            }
+            fixedAccumulator += frameTime;
+            while (fixedAccumulator >= Time.fixedDeltaTime - 1e-9)
+            {
+                fixedAccumulator -= Time.fixedDeltaTime;
+                foreach (var mb in Behaviours()) if (mb.Running && mb.started) mb.Send("FixedUpdate", null);
+                foreach (var body in Live<Rigidbody>()) body.Step(Time.fixedDeltaTime);
+                Resume(c => c.waitingOn is WaitForFixedUpdate);
             }
             foreach (var mb in Behaviours()) if (mb.Running && mb.started) mb.Send("Update", null);
             Resume(c => c.waitingOn switch
