@@ -35,22 +35,21 @@ public class CashEffect : MonoBehaviour
 
         ListCashClone.Add(cash);
 
-        StartCoroutine(CashRewardToTarget(targetCash,totalCash,amount));
+        StartCoroutine(CashRewardToTarget(targetCash,totalCash,amount,ListCashClone.Count - 1));
     }
 
-    private IEnumerator CashRewardToTarget(Transform targetCash, TotalCash totalCash, float amount)
+    private IEnumerator CashRewardToTarget(Transform targetCash, TotalCash totalCash, float amount, int index)
     {
         yield return new WaitUntil(()=> ListCashClone.Count >0);
         
         
-        // Each call tweens every object in ListCashClone, not just the one added; clones are never
-        // removed from the list here.
-        for (int i = 0; i < ListCashClone.Count; i++)
+        // Each call tweens only the clone it added; clones are never removed from the list here.
+        for (int i = index; i <= index; i++)
         {
             var i1 = i;
             ListCashClone[i].transform.DOMove(targetCash.position, 0.7f).OnComplete(() =>
             {
-                // amount is truncated to int, so 2.9 credits 2 coins, once per tweened object.
+                // amount is truncated to int, so 2.9 credits 2 coins.
                 GameData.AddCoin((int)amount);
                 if (totalCash.textCash.text != Utils.BigNumberFormat(GameData.Coin()))
                 {

@@ -79,13 +79,13 @@ public partial class ShopController : MonoBehaviour
 
             for (int i = 0; i < ListItem.Count; i++)
             {
-                // The integer Random.Range excludes its upper bound, so id is always a valid index
-                // into the current pool.
+                // The integer Random.Range excludes its upper bound, so id is a valid index while
+                // the pool has entries.
                 int id = UnityEngine.Random.Range(0, shopTab.ListCashUnLockRandom.Count);
                 Debug.Log("gemid random: " + id);
-                // The loop breaks at i == 4 before RemoveAt, so each opening takes at most four
-                // entries from the pool.
-                if (i < 4)
+                // The loop breaks at i == 4, or once the pool is empty, before RemoveAt, so each
+                // opening takes at most four entries from the pool.
+                if (i < 4 && shopTab.ListCashUnLockRandom.Count > 0)
                 {
                     shopTab.ListCashUnLockRandom[id].transform.SetParent(ListItem[i].transform);
                     shopTab.ListCashUnLockRandom[id].transform.localPosition = Vector3.zero;
@@ -331,14 +331,14 @@ public partial class ShopController : MonoBehaviour
             StartCoroutine(WaitCashUnLockRandom(shopItem.transform.parent.GetComponent<ShopTab>(),false));
             shopItem.transform.parent.GetComponent<ShopTab>().countItemsUnlocked = shopItem.transform.parent.GetComponent<ShopTab>().AmountItems;
         }
-        else
+        else if (GameData.Coin() >= 3000)
         {
-            // The fixed price of 3000 is recorded on the tab and taken from the wallet before
-            // ButtonCashVideo runs.
+            // The fixed price of 3000 is recorded on the tab and taken from the wallet once
+            // ButtonCashVideo has started the cash effect.
             currentTab.unlockCashRandomValue = 3000;
-            GameData.AddCoin(-3000);
-            
             ButtonCashVideo();
+            
+            GameData.AddCoin(-3000);
         }
     }
 

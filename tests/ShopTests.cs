@@ -110,6 +110,10 @@ public class ShopTests : EngineTest
         shop.CloseShopPanel();
         Assert.False(panel.activeSelf);
         Assert.True(board.activeSelf);
+
+        Open();
+        Assert.Empty(tab.ListCashUnLockRandom);
+        Assert.True(panel.activeSelf);
     }
 
     [Fact]
@@ -163,8 +167,12 @@ public class ShopTests : EngineTest
         Assert.Equal(2000, GameData.Coin());
         Assert.Equal(3000, tab.unlockCashRandomValue);
         EngineLoop.Run(2f);
-        Assert.Equal(2000, GameData.Coin());
+        Assert.Equal(2500, GameData.Coin());
         Assert.All(items, item => Assert.Equal(0, item.countPress));
+
+        shop.ButtonCashUnLockRandom();
+        EngineLoop.Run(2f);
+        Assert.Equal(2500, GameData.Coin());
     }
 
     [Fact]
@@ -175,10 +183,10 @@ public class ShopTests : EngineTest
         Assert.Single(CashEffect.instance.ListCashClone);
         EngineLoop.Run(2f);
         Assert.Equal(5, CashEffect.instance.ListCashClone.Count);
-        Assert.Equal(4500, GameData.Coin());
-        Assert.Equal("4.5K", total.textCash.text);
+        Assert.Equal(3500, GameData.Coin());
+        Assert.Equal("3.5K", total.textCash.text);
 
-        GameData.AddCoin(-1501);
+        GameData.AddCoin(-501);
         shop.ButtonCashVideo();
         EngineLoop.Run(2f);
         Assert.Equal(2999, GameData.Coin());
