@@ -199,10 +199,9 @@ public class GamePlayController : MonoBehaviour
 		var tf = ListTransform[0].position;
 		for (int i = 0; i < ListTransform.Count; i++)
 		{
-			// List points are world positions but obj is measured by its local position.
-			if (Vector3.Distance(ListTransform[i].position, obj.localPosition) < distance)
+			if (Vector3.Distance(ListTransform[i].position, obj.position) < distance)
 			{
-				distance = Vector3.Distance(ListTransform[i].position, obj.localPosition);
+				distance = Vector3.Distance(ListTransform[i].position, obj.position);
 				tf = ListTransform[i].position;
 			}
 		}
@@ -442,8 +441,7 @@ public class GamePlayController : MonoBehaviour
 
 	private int SetCellID()
 	{
-		var rand = new System.Random();
-		var randomCellBillboard = rand.Next(0, 16);
+		var randomCellBillboard = Random.Range(0, 16);
 		return randomCellBillboard;
 	}
 

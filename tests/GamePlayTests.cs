@@ -225,7 +225,7 @@ public class GamePlayTests : EngineTest
     }
 
     [Fact]
-    public void GetTargetFindsTheMarkerAtAPosition()
+    public void GetTargetAndMinDistanceFindPointsAtAPosition()
     {
         scene.TapToPlay.onClick.Invoke();
         var probe = new GameObject("Probe").transform;
@@ -234,5 +234,12 @@ public class GamePlayTests : EngineTest
         Assert.Same(marker.GetComponent<TargetAI>(), Controller.GetTarget(probe));
         probe.position = new Vector3(50, 0, 50);
         Assert.Null(Controller.GetTarget(probe));
+
+        var origin = new GameObject("Origin").transform;
+        var offset = new GameObject("Offset").transform;
+        offset.position = new Vector3(10, 0, 0);
+        probe.SetParent(offset, false);
+        probe.localPosition = Vector3.zero;
+        Assert.True(Controller.MinDistance(new List<Transform> { origin, offset }, probe) == offset.position);
     }
 }
