@@ -62,9 +62,13 @@ public class PraiseEffect : MonoBehaviour
     /// <param name="textType"></param>
     public void PraiseEffectShow(PraiseEffectText.TextType textType)
     {
+        if (_isRunning)
+            return;
+        _isRunning = true;
         ConvertText(textType);//compare the text type.
         // Each show is one chain of tweens: 0.2 s to (0, -120), 0.5 s to the target, 0.2 s to (0,
-        // -50), then 0.3 s to the centre. The object is hidden about 1.2 s after this call.
+        // -50), then 0.3 s to the centre. The object is hidden about 1.2 s after this call; a show
+        // asked for before then is dropped.
         RectDodge.DOAnchorPos((Vector3)StartSlowPos, 0.2f).OnComplete(MoveToTarget);//image start work.
     }
 
@@ -95,10 +99,11 @@ public class PraiseEffect : MonoBehaviour
                 imgTextEffect.SetNativeSize();
                 break;
             case PraiseEffectText.TextType.EXCELLENT:
-                // Pos1.x and Pos2.x are 0, so negating them leaves x at 0. Y keeps whatever value
-                // the previous call left.
+                // Pos1.x and Pos2.x are 0, so negating them leaves x at 0.
                 _newPos1.x = -Pos1.x;
                 _newPos2.x = -Pos2.x;
+                _newPos1.y = Pos1.y;
+                _newPos2.y = Pos2.y;
                 imgTextEffect.sprite = spExcellent;
                 imgTextEffect.SetNativeSize();
                 break;
@@ -146,6 +151,7 @@ public class PraiseEffect : MonoBehaviour
             // Deactivation happens in the same callback that starts the tween toward Pos1, not
             // after that tween finishes.
             PraiseEffect.instance.gameObject.SetActive(false);//disable the object in the hierarchy.
+            _isRunning = false;
         });
     }
 }

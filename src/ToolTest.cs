@@ -23,7 +23,10 @@ public class ToolTest : MonoBehaviour
     private void Awake()
     {
         if (dp != null)
+        {
             Destroy(gameObject);
+            return;
+        }
 
         dp = this;
         instance = this;
