@@ -44,28 +44,24 @@ public class CashEffect : MonoBehaviour
         
         
         // Each call tweens only the clone it added; clones are never removed from the list here.
-        for (int i = index; i <= index; i++)
+        ListCashClone[index].transform.DOMove(targetCash.position, 0.7f).OnComplete(() =>
         {
-            var i1 = i;
-            ListCashClone[i].transform.DOMove(targetCash.position, 0.7f).OnComplete(() =>
+            // amount is truncated to int, so 2.9 credits 2 coins.
+            GameData.AddCoin((int)amount);
+            if (totalCash.textCash.text != Utils.BigNumberFormat(GameData.Coin()))
             {
-                // amount is truncated to int, so 2.9 credits 2 coins.
-                GameData.AddCoin((int)amount);
-                if (totalCash.textCash.text != Utils.BigNumberFormat(GameData.Coin()))
-                {
-                    totalCash.textCash.text = Utils.BigNumberFormat(GameData.Coin());
-                }
+                totalCash.textCash.text = Utils.BigNumberFormat(GameData.Coin());
+            }
 
-                // Destroys the coin clone at the same index; the bounds check skips this when that
-                // list is shorter.
-                if (Canvas_GamePlay._instance.ListCoinClone.Count > 0 &&
-                    i1 < Canvas_GamePlay._instance.ListCoinClone.Count)
-                {
-                    Destroy(Canvas_GamePlay._instance.ListCoinClone[i1]);
-                }
+            // Destroys the coin clone at the same index; the bounds check skips this when that
+            // list is shorter.
+            if (Canvas_GamePlay._instance.ListCoinClone.Count > 0 &&
+                index < Canvas_GamePlay._instance.ListCoinClone.Count)
+            {
+                Destroy(Canvas_GamePlay._instance.ListCoinClone[index]);
+            }
 
-                totalCash.CalculatorCash();
-            });
-        }
+            totalCash.CalculatorCash();
+        });
     }
 }

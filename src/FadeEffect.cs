@@ -14,16 +14,14 @@ public class FadeEffect : MonoBehaviour
 
 	public void Fader()
 	{
-		float num = 1f;
-		float num2 = 0f;
 		if (this._isFadeIn)
 		{
 			base.GetComponent<CanvasGroup>().alpha = 0f;
-			base.GetComponent<CanvasGroup>().DOFade(num, this.fadeInAmount);
+			base.GetComponent<CanvasGroup>().DOFade(1f, this.fadeInAmount);
 			return;
 		}
 		base.GetComponent<CanvasGroup>().alpha = 1f;
-		base.GetComponent<CanvasGroup>().DOFade(num2, this.fadeOutAmount);
+		base.GetComponent<CanvasGroup>().DOFade(0f, this.fadeOutAmount);
 	}
 
 	[SerializeField]

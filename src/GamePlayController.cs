@@ -308,9 +308,8 @@ public class GamePlayController : MonoBehaviour
 		{
 			for (int i = 0; i < 6; i++)
 			{
-				var id = 0;
 				// Picks are 0-15 and can repeat, so the six picks may cover fewer than six tiles.
-				id = SetCellID();
+				var id = SetCellID();
 				ListTileMap[id].SetColor(ListTileMap[id].Type);
 
 				if (i < 3)
@@ -332,8 +331,7 @@ public class GamePlayController : MonoBehaviour
 		{
 			for (int i = 0; i < 6; i++)
 			{
-				var id = 0;
-				id = SetCellID();
+				var id = SetCellID();
 				ListTileMap[id].SetColor(ListTileMap[id].Type);
 				if (i < 3)
 				{
@@ -441,8 +439,7 @@ public class GamePlayController : MonoBehaviour
 
 	private int SetCellID()
 	{
-		var randomCellBillboard = Random.Range(0, 16);
-		return randomCellBillboard;
+		return Random.Range(0, 16);
 	}
 
 	private void TileMapConfig(int random)

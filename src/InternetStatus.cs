@@ -7,8 +7,6 @@ public class InternetStatus
     /// </summary>
     public static bool CheckInternetConnection()
     {
-        var IsInternetAvailable =
-            Application.internetReachability != NetworkReachability.NotReachable;
-        return IsInternetAvailable;
+        return Application.internetReachability != NetworkReachability.NotReachable;
     }
 }

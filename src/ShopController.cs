@@ -90,7 +90,7 @@ public partial class ShopController : MonoBehaviour
                     shopTab.ListCashUnLockRandom[id].transform.SetParent(ListItem[i].transform);
                     shopTab.ListCashUnLockRandom[id].transform.localPosition = Vector3.zero;
                     shopTab.ListCashUnLockRandom[id].gameObject.SetActive(true);
-                    shopTab.ListCashUnLockRandom[id].transform.localScale =  1f * Vector3.one;
+                    shopTab.ListCashUnLockRandom[id].transform.localScale = Vector3.one;
                 }
                 else
                 {
