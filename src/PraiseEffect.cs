@@ -69,7 +69,7 @@ public class PraiseEffect : MonoBehaviour
         // Each show is one chain of tweens: 0.2 s to (0, -120), 0.5 s to the target, 0.2 s to (0,
         // -50), then 0.3 s to the centre. The object is hidden about 1.2 s after this call; a show
         // asked for before then is dropped.
-        RectDodge.DOAnchorPos((Vector3)StartSlowPos, 0.2f).OnComplete(MoveToTarget);//image start work.
+        RectDodge.DOAnchorPos(StartSlowPos, 0.2f).OnComplete(MoveToTarget);//image start work.
     }
 
     /// <summary>
@@ -130,7 +130,7 @@ public class PraiseEffect : MonoBehaviour
     void MoveToTarget()
     {
         // Ease.OutBack overshoots past the target briefly before settling on it.
-        RectDodge.DOAnchorPos((Vector3)_newPos2, 0.5f).SetEase(Ease.OutBack).OnComplete(MoveToSlowPos);//image moving position and start the other work.
+        RectDodge.DOAnchorPos(_newPos2, 0.5f).SetEase(Ease.OutBack).OnComplete(MoveToSlowPos);//image moving position and start the other work.
     }
 
     /// <summary>
@@ -138,7 +138,7 @@ public class PraiseEffect : MonoBehaviour
     /// </summary>
     void MoveToSlowPos()
     {
-        RectDodge.DOAnchorPos((Vector3)SlowPos, 0.2f).OnComplete(MoveToOrigin);//image slow work and start the other work.
+        RectDodge.DOAnchorPos(SlowPos, 0.2f).OnComplete(MoveToOrigin);//image slow work and start the other work.
     }
 
     /// <summary>
@@ -146,8 +146,8 @@ public class PraiseEffect : MonoBehaviour
     /// </summary>
     void MoveToOrigin()
     {
-        RectDodge.DOAnchorPos((Vector3)OriginPos, 0.3f).OnComplete(() => { 
-            RectDodge.DOAnchorPos((Vector3)Pos1, 0.2f);//image moving position.
+        RectDodge.DOAnchorPos(OriginPos, 0.3f).OnComplete(() => { 
+            RectDodge.DOAnchorPos(Pos1, 0.2f);//image moving position.
             // Deactivation happens in the same callback that starts the tween toward Pos1, not
             // after that tween finishes.
             PraiseEffect.instance.gameObject.SetActive(false);//disable the object in the hierarchy.

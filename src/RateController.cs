@@ -116,19 +116,19 @@ public class RateController : MonoBehaviour
             {
                 // Every child under Packs must have a Button component, or the assignment throws
                 // on a null reference.
-                for (int? i = 0; i < ShopManager.instance.ShopAssign.transform.Find("Packs").gameObject.transform.childCount; i++)
+                for (int i = 0; i < ShopManager.instance.ShopAssign.transform.Find("Packs").gameObject.transform.childCount; i++)
                 {
                     //disable shop button
-                    ShopManager.instance.ShopAssign.transform.Find("Packs").gameObject.transform.GetChild(int.Parse(i.ToString())).gameObject.GetComponent<Button>().interactable = false;
+                    ShopManager.instance.ShopAssign.transform.Find("Packs").gameObject.transform.GetChild(i).gameObject.GetComponent<Button>().interactable = false;
                 }
             }
 
             if (ShopManager.instance.ShopAssign.transform.Find("Favorites") != null)
             {
-                for (int? j = 0; j < ShopManager.instance.ShopAssign.transform.Find("Favorites").gameObject.transform.childCount; j++)
+                for (int j = 0; j < ShopManager.instance.ShopAssign.transform.Find("Favorites").gameObject.transform.childCount; j++)
                 {
                     //disable home buttons
-                    ShopManager.instance.ShopAssign.transform.Find("Favorites").gameObject.transform.GetChild(int.Parse(j.ToString())).gameObject.GetComponent<Button>().interactable = false;
+                    ShopManager.instance.ShopAssign.transform.Find("Favorites").gameObject.transform.GetChild(j).gameObject.GetComponent<Button>().interactable = false;
                 }
             }
 
@@ -136,11 +136,11 @@ public class RateController : MonoBehaviour
             {
                 // Popular is two levels deep: its children are groups, and the buttons are the
                 // children of each group.
-                for (int? k = 0; k < ShopManager.instance.ShopAssign.transform.Find("Popular").gameObject.transform.childCount; k++)
+                for (int k = 0; k < ShopManager.instance.ShopAssign.transform.Find("Popular").gameObject.transform.childCount; k++)
                 {
-                    for (int? l = 0; l < ShopManager.instance.ShopAssign.transform.Find("Popular").gameObject.transform.GetChild(int.Parse(k.ToString())).gameObject.transform.childCount; l++)
+                    for (int l = 0; l < ShopManager.instance.ShopAssign.transform.Find("Popular").gameObject.transform.GetChild(k).gameObject.transform.childCount; l++)
                     {
-                        ShopManager.instance.ShopAssign.transform.Find("Popular").gameObject.transform.GetChild(int.Parse(k.ToString())).gameObject.transform.GetChild(int.Parse(l.ToString())).gameObject.GetComponent<Button>().interactable = false;
+                        ShopManager.instance.ShopAssign.transform.Find("Popular").gameObject.transform.GetChild(k).gameObject.transform.GetChild(l).gameObject.GetComponent<Button>().interactable = false;
                     }
                 }
             }
@@ -194,27 +194,27 @@ public class RateController : MonoBehaviour
         {
             if (ShopManager.instance.ShopAssign.transform.Find("Packs") != null)
             {
-                for (int? i = 0; i < ShopManager.instance.ShopAssign.transform.Find("Packs").gameObject.transform.childCount; i++)
+                for (int i = 0; i < ShopManager.instance.ShopAssign.transform.Find("Packs").gameObject.transform.childCount; i++)
                 {
-                    ShopManager.instance.ShopAssign.transform.Find("Packs").gameObject.transform.GetChild(int.Parse(i.ToString())).gameObject.GetComponent<Button>().interactable = true;
+                    ShopManager.instance.ShopAssign.transform.Find("Packs").gameObject.transform.GetChild(i).gameObject.GetComponent<Button>().interactable = true;
                 }
             }
 
             if (ShopManager.instance.ShopAssign.transform.Find("Favorites") != null)
             {
-                for (int? j = 0; j < ShopManager.instance.ShopAssign.transform.Find("Favorites").gameObject.transform.childCount; j++)
+                for (int j = 0; j < ShopManager.instance.ShopAssign.transform.Find("Favorites").gameObject.transform.childCount; j++)
                 {
-                    ShopManager.instance.ShopAssign.transform.Find("Favorites").gameObject.transform.GetChild(int.Parse(j.ToString())).gameObject.GetComponent<Button>().interactable = true;
+                    ShopManager.instance.ShopAssign.transform.Find("Favorites").gameObject.transform.GetChild(j).gameObject.GetComponent<Button>().interactable = true;
                 }
             }
 
             if (ShopManager.instance.ShopAssign.transform.Find("Popular") != null)
             {
-                for (int? k = 0; k < ShopManager.instance.ShopAssign.transform.Find("Popular").gameObject.transform.childCount; k++)
+                for (int k = 0; k < ShopManager.instance.ShopAssign.transform.Find("Popular").gameObject.transform.childCount; k++)
                 {
-                    for (int? l = 0; l < ShopManager.instance.ShopAssign.transform.Find("Popular").gameObject.transform.GetChild(int.Parse(k.ToString())).gameObject.transform.childCount; l++)
+                    for (int l = 0; l < ShopManager.instance.ShopAssign.transform.Find("Popular").gameObject.transform.GetChild(k).gameObject.transform.childCount; l++)
                     {
-                        ShopManager.instance.ShopAssign.transform.Find("Popular").gameObject.transform.GetChild(int.Parse(k.ToString())).gameObject.transform.GetChild(int.Parse(l.ToString())).gameObject.GetComponent<Button>().interactable = true;
+                        ShopManager.instance.ShopAssign.transform.Find("Popular").gameObject.transform.GetChild(k).gameObject.transform.GetChild(l).gameObject.GetComponent<Button>().interactable = true;
                     }
                 }
             }
