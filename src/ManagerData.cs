@@ -481,7 +481,7 @@ public class ManagerData : MonoBehaviour
 	{
 		get
 		{
-			return PlayerPrefs.GetInt(PlayerPrefsManager.CountGapLevelRate, 0);
+			return PlayerPrefs.GetInt(PlayerPrefsManager.CountGapLevelRate, PlayerPrefsManager.DefaultZero);
 		}
 		set
 		{
@@ -493,7 +493,7 @@ public class ManagerData : MonoBehaviour
 	{
 		get
 		{
-			return PlayerPrefs.GetInt(PlayerPrefsManager.Day, 0);
+			return PlayerPrefs.GetInt(PlayerPrefsManager.Day, PlayerPrefsManager.DefaultZero);
 		}
 		set
 		{
@@ -550,7 +550,7 @@ public class ManagerData : MonoBehaviour
 	{
 		get
 		{
-			return PlayerPrefs.GetInt(PlayerPrefsManager.Session, 0);
+			return PlayerPrefs.GetInt(PlayerPrefsManager.Session, PlayerPrefsManager.DefaultZero);
 		}
 		set
 		{
