@@ -196,17 +196,17 @@ public class GamePlayController : MonoBehaviour
 		var distance = 1000f;
 		// An empty list throws here. If no point is closer than 1000 units, the first point is
 		// returned.
-		var tf = ListTransform[0].position;
+		var nearestPos = ListTransform[0].position;
 		for (int i = 0; i < ListTransform.Count; i++)
 		{
 			if (Vector3.Distance(ListTransform[i].position, obj.position) < distance)
 			{
 				distance = Vector3.Distance(ListTransform[i].position, obj.position);
-				tf = ListTransform[i].position;
+				nearestPos = ListTransform[i].position;
 			}
 		}
 
-		return tf;
+		return nearestPos;
 	}
 
 	public void CheckWin()
@@ -374,8 +374,7 @@ public class GamePlayController : MonoBehaviour
 			{
 				if (map.Type.GetChild(i).GetComponent<TargetAI>() != null)
 				{
-					var g = map.Type.GetChild(i).gameObject;
-					Destroy(g);
+					Destroy(map.Type.GetChild(i).gameObject);
 				}
 			}
 		}
@@ -389,8 +388,7 @@ public class GamePlayController : MonoBehaviour
 			{
 				if (map.Type.GetChild(i).GetComponent<TargetAI>() != null)
 				{
-					var g = map.Type.GetChild(i).gameObject;
-					Destroy(g);
+					Destroy(map.Type.GetChild(i).gameObject);
 				}
 			}
 		}
