@@ -18,17 +18,17 @@ public class ToolTest : MonoBehaviour
     public List<EnemyPicker> ListEnemyPicker;
     public InputField inputLevel;
     public static ToolTest instance { get; private set; }
-    static ToolTest dp = null;
+    static ToolTest firstPanel = null;
 
     private void Awake()
     {
-        if (dp != null)
+        if (firstPanel != null)
         {
             Destroy(gameObject);
             return;
         }
 
-        dp = this;
+        firstPanel = this;
         instance = this;
     }
 

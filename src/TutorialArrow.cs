@@ -20,10 +20,10 @@ public class TutorialArrow : MonoBehaviour
         originPos = transform.localPosition;
         secondPos = new Vector3(transform.localPosition.x, transform.localPosition.y + highdistance, transform.localPosition.z);
 
-        dt();
+        LoopUpAndDown();
     }
 
-    void dt()
+    void LoopUpAndDown()
     {
         // Join on the empty sequence starts the rise at time 0. One up-and-down cycle is 2 s, so
         // 100000 loops last about 55 hours.
